@@ -25,7 +25,7 @@ namespace BrisaVo
             SPList masterPageGallery = siteCollection.GetCatalog(SPListTemplateType.MasterPageCatalog);
             // Building from the gallery's server-relative folder keeps the path correct for site
             // collections below the server root.
-            string mslocation = SPUrlUtility.CombineUrl(masterPageGallery.RootFolder.ServerRelativeUrl, masterPageName);
+            string masterPageUrl = SPUrlUtility.CombineUrl(masterPageGallery.RootFolder.ServerRelativeUrl, masterPageName);
             // Each SPWeb from AllWebs must be disposed, so the finally runs even when Update
             // throws.
             foreach (SPWeb w in siteCollection.AllWebs)
@@ -34,8 +34,8 @@ namespace BrisaVo
                 {
                     // Both URLs point to the same file, so system and publishing pages share one
                     // look.
-                    w.MasterUrl = mslocation;
-                    w.CustomMasterUrl = mslocation;
+                    w.MasterUrl = masterPageUrl;
+                    w.CustomMasterUrl = masterPageUrl;
                     w.Update();
                 }
                 finally
